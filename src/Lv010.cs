@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+#region
+
+#endregion
+
+public class Lv010 : MonoBehaviour
+{
+   /// <summary>
+   /// The class name has three digits but the scene name has two: "Level10".
+   /// </summary>
+   public void StartLv() {SceneManager.LoadScene("Level10"); }
+}

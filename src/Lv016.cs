@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+#region
+
+#endregion
+
+public class Lv016 : MonoBehaviour
+{
+   /// <summary>
+   /// Loads by name; "Level16" must be listed in the build settings.
+   /// </summary>
+   public void StartLv() {SceneManager.LoadScene("Level16"); }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+#region
+
+#endregion
+
+public class Mute : MonoBehaviour
+{
+   public bool ton;
+
+    private void Start()
+    {
+        ton = false;
+    }
+
+    /// <summary>
+    /// ton true means muted. AudioListener.volume is global and persists across scene loads.
+    /// </summary>
+    public void mute()
+    {
+        ton = !ton;
+        if (ton == true)
+        {
+            AudioListener.volume = 0;
+        }
+        else if (ton == false)
+        {
+            AudioListener.volume = 1;
+        }
+    }
+}
