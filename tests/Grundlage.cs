@@ -1,0 +1,4 @@
+using Xunit;
+
+// The stand-in's state is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
