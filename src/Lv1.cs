@@ -14,7 +14,7 @@ public class Lv1 : MonoBehaviour
 
     public void AddlPoint1(int lp)
     {
-        lPoint1 = lPoint1;
+        lPoint1 = lp;
     }
 
     // Update is called once per frame

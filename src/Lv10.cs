@@ -14,7 +14,7 @@ public class Lv10 : MonoBehaviour
 
     public void AddlPoint10(int lp)
     {
-        lPoint10 = lPoint10;
+        lPoint10 = lp;
     }
 
     // Update is called once per frame

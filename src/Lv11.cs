@@ -14,7 +14,7 @@ public class Lv11 : MonoBehaviour
 
     public void AddlPoint11(int lp)
     {
-        lPoint11 = lPoint11;
+        lPoint11 = lp;
     }
 
     // Update is called once per frame

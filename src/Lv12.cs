@@ -14,7 +14,7 @@ public class Lv12 : MonoBehaviour
 
     public void AddlPoint12(int lp)
     {
-        lPoint12 = lPoint12;
+        lPoint12 = lp;
     }
 
     // Update is called once per frame

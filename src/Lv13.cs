@@ -14,7 +14,7 @@ public class Lv13 : MonoBehaviour
 
     public void AddlPoint13(int lp)
     {
-        lPoint13 = lPoint13;
+        lPoint13 = lp;
     }
 
     // Update is called once per frame

@@ -14,7 +14,7 @@ public class Lv14 : MonoBehaviour
 
     public void AddlPoint14(int lp)
     {
-        lPoint14 = lPoint14;
+        lPoint14 = lp;
     }
 
     // Update is called once per frame

@@ -14,7 +14,7 @@ public class Lv15 : MonoBehaviour
 
     public void AddlPoint15(int lp)
     {
-        lPoint15 = lPoint15;
+        lPoint15 = lp;
     }
 
     // Update is called once per frame

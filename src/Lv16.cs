@@ -14,7 +14,7 @@ public class Lv16 : MonoBehaviour
 
     public void AddlPoint16(int lp)
     {
-        lPoint16 = lPoint16;
+        lPoint16 = lp;
     }
 
     // Update is called once per frame

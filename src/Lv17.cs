@@ -14,7 +14,7 @@ public class Lv17 : MonoBehaviour
 
     public void AddlPoint17(int lp)
     {
-        lPoint17 = lPoint17;
+        lPoint17 = lp;
     }
 
     // Update is called once per frame

@@ -14,7 +14,7 @@ public class Lv18 : MonoBehaviour
 
     public void AddlPoint18(int lp)
     {
-        lPoint18 = lPoint18;
+        lPoint18 = lp;
     }
 
     // Update is called once per frame

@@ -14,7 +14,7 @@ public class Lv19 : MonoBehaviour
 
     public void AddlPoint19(int lp)
     {
-        lPoint19 = lPoint19;
+        lPoint19 = lp;
     }
 
     // Update is called once per frame

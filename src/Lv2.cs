@@ -14,7 +14,7 @@ public class Lv2 : MonoBehaviour
 
     public void AddlPoint2(int lp)
     {
-        lPoint2 = lPoint2;
+        lPoint2 = lp;
     }
 
     // Update is called once per frame

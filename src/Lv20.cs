@@ -14,7 +14,7 @@ public class Lv20 : MonoBehaviour
 
     public void AddlPoint20(int lp)
     {
-        lPoint20 = lPoint20;
+        lPoint20 = lp;
     }
 
     // Update is called once per frame

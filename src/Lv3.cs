@@ -14,7 +14,7 @@ public class Lv3 : MonoBehaviour
 
     public void AddlPoint3(int lp)
     {
-        lPoint3 = lPoint3;
+        lPoint3 = lp;
     }
 
     // Update is called once per frame

@@ -14,7 +14,7 @@ public class Lv4 : MonoBehaviour
 
     public void AddlPoint4(int lp)
     {
-        lPoint4 = lPoint4;
+        lPoint4 = lp;
     }
 
     // Update is called once per frame

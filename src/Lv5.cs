@@ -14,7 +14,7 @@ public class Lv5 : MonoBehaviour
 
     public void AddlPoint5(int lp)
     {
-        lPoint5 = lPoint5;
+        lPoint5 = lp;
     }
 
     // Update is called once per frame

@@ -14,7 +14,7 @@ public class Lv6 : MonoBehaviour
 
     public void AddlPoint6(int lp)
     {
-        lPoint6 = lPoint6;
+        lPoint6 = lp;
     }
 
     // Update is called once per frame

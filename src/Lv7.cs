@@ -14,7 +14,7 @@ public class Lv7 : MonoBehaviour
 
     public void AddlPoint7(int lp)
     {
-        lPoint7 = lPoint7;
+        lPoint7 = lp;
     }
 
     // Update is called once per frame

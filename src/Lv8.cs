@@ -14,7 +14,7 @@ public class Lv8 : MonoBehaviour
 
     public void AddlPoint8(int lp)
     {
-        lPoint8 = lPoint8;
+        lPoint8 = lp;
     }
 
     // Update is called once per frame

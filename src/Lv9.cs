@@ -14,7 +14,7 @@ public class Lv9 : MonoBehaviour
 
     public void AddlPoint9(int lp)
     {
-        lPoint9 = lPoint9;
+        lPoint9 = lp;
     }
 
     // Update is called once per frame
