@@ -46,7 +46,7 @@ namespace UnityEngine
             for (var type = from.GetType(); type != typeof(Component); type = type.BaseType)
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if ((field.Attributes & FieldAttributes.NotSerialized) != 0) continue;
+                    if (field.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     var value = field.GetValue(from);
                     if (value != null && map.TryGetValue(value, out var mapped)) value = mapped;
                     field.SetValue(to, value);
