@@ -16,7 +16,7 @@ public static class Szenen
         typeof(Lv15), typeof(Lv16), typeof(Lv17), typeof(Lv18), typeof(Lv19), typeof(Lv20)
     };
 
-    public static readonly Type[] LevelKnoepfe =
+    static readonly Type[] LevelKnoepfe =
     {
         typeof(Lv01), typeof(Lv02), typeof(Lv03), typeof(Lv04), typeof(Lv05), typeof(Lv06), typeof(Lv07),
         typeof(Lv08), typeof(Lv09), typeof(Lv010), typeof(Lv011), typeof(Lv012), typeof(Lv013), typeof(Lv014),
