@@ -3,6 +3,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 Szenen.Registrieren();
 EngineHost.LoadScene("Menu");
@@ -15,7 +16,7 @@ Zeige($"level 1 done: {Sichtbar("Lv1yes")}, not done: {Sichtbar("Lv1no")}");
 
 Finde<Lv01>("Lv01").StartLv();
 Weiter();
-Zeige("the egg timer shows " + Finde<UnityEngine.UI.Text>("EierUhr").text);
+Zeige("the egg timer shows " + Finde<Text>("EierUhr").text);
 var gm = GameObject.FindWithTag("GM").GetComponent<GM>();
 for (var n = 1; n <= 3; n++)
 {

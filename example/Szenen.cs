@@ -27,8 +27,11 @@ public static class Szenen
     {
         EngineHost.RegisterScene("Menu", Menu);
         EngineHost.RegisterScene("LevelAuswahl", LevelAuswahl);
-        foreach (var level in Level)
-            EngineHost.RegisterScene("Level" + level.Name.Substring(2).PadLeft(2, '0'), () => LevelSzene(level));
+        for (var n = 0; n < Level.Length; n++)
+        {
+            var level = Level[n];
+            EngineHost.RegisterScene($"Level{n + 1:00}", () => LevelSzene(level));
+        }
     }
 
     static void Menu()

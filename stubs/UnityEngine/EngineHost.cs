@@ -38,7 +38,7 @@ namespace UnityEngine
         /// <summary>Whether Application.Quit was called.</summary>
         public static bool QuitAsked { get; internal set; }
 
-        public static string ActiveSceneName => activeIndex < 0 ? null : scenes[activeIndex].name;
+        internal static string ActiveSceneName => activeIndex < 0 ? null : scenes[activeIndex].name;
 
         /// <summary>Registers the next scene in build order, with the method that builds it.</summary>
         public static void RegisterScene(string name, Action build) => scenes.Add((name, build));

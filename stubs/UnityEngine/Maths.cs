@@ -33,7 +33,7 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
+        readonly float x, y, z, w;
 
         Quaternion(float x, float y, float z, float w)
         {
@@ -43,11 +43,11 @@ namespace UnityEngine
             this.w = w;
         }
 
-        public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+        internal static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
 
         /// <summary>Degrees, applied about z, then x, then y.</summary>
         internal static Quaternion Euler(float x, float y, float z) =>
-            About(0f, 1f, 0f, y) * About(1f, 0f, 0f, x) * About(0f, 0f, 1f, z);
+            Times(Times(About(0f, 1f, 0f, y), About(1f, 0f, 0f, x)), About(0f, 0f, 1f, z));
 
         static Quaternion About(float ax, float ay, float az, float degrees)
         {
@@ -56,7 +56,7 @@ namespace UnityEngine
             return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(half));
         }
 
-        public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
+        internal static Quaternion Times(Quaternion a, Quaternion b) => new Quaternion(
             a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
             a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
             a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,
@@ -112,14 +112,13 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
+        readonly float r, g, b;
 
         Color(float r, float g, float b)
         {
             this.r = r;
             this.g = g;
             this.b = b;
-            a = 1f;
         }
 
         public static Color red => new Color(1f, 0f, 0f);
@@ -129,7 +128,7 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public float x, y, width, height;
+        readonly float x, y, width, height;
 
         public Rect(float x, float y, float width, float height)
         {

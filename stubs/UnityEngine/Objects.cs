@@ -62,7 +62,7 @@ namespace UnityEngine
 
         public string name;
         public string tag = "Untagged";
-        public bool activeSelf { get; internal set; } = true;
+        internal bool activeSelf = true;
         public Transform transform { get; }
 
         public GameObject(string name)
@@ -135,7 +135,7 @@ namespace UnityEngine
         /// <summary>Turns by Euler angles in degrees about the object's own axes.</summary>
         public void Rotate(float xAngle, float yAngle, float zAngle)
         {
-            rotation = rotation * Quaternion.Euler(xAngle, yAngle, zAngle);
+            rotation = Quaternion.Times(rotation, Quaternion.Euler(xAngle, yAngle, zAngle));
         }
     }
 
