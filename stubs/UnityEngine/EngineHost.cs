@@ -67,7 +67,7 @@ namespace UnityEngine
                 pendingLoad = index;
         }
 
-        internal static IEnumerable<GameObject> Active() => sceneObjects.Where(o => o.activeSelf && !o.destroyed);
+        internal static IEnumerable<GameObject> Active() => sceneObjects.Where(o => o.activeSelf);
 
         /// <summary>One frame: Start, collisions, Update, coroutines, OnGUI, then destroys and a scene load.</summary>
         public static void Step(float seconds = FrameTime)
@@ -126,11 +126,9 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (var o in sceneObjects) o.destroyed = true;
+            ClearScene();
             scenes.Clear();
-            coroutines.Clear();
             collisions.Clear();
-            sceneObjects.Clear();
             destroyAtEndOfFrame.Clear();
             GuiBoxes.Clear();
             PlayerPrefs.values.Clear();
@@ -154,8 +152,7 @@ namespace UnityEngine
         {
             foreach (var behaviour in sceneObjects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
             {
-                var o = behaviour.gameObject;
-                if (o.destroyed || !o.activeSelf || !behaviour.enabled || behaviour.started != started) continue;
+                if (!behaviour.gameObject.activeSelf || !behaviour.enabled || behaviour.started != started) continue;
                 behaviour.started = true;
                 Send(behaviour, message);
             }
@@ -206,11 +203,17 @@ namespace UnityEngine
             if (pendingLoad < 0) return;
             var index = pendingLoad;
             pendingLoad = -1;
+            ClearScene();
+            activeIndex = index;
+            scenes[index].build();
+        }
+
+        // Destroys every object of the scene, and their coroutines with them.
+        static void ClearScene()
+        {
             foreach (var o in sceneObjects) o.destroyed = true;
             sceneObjects.Clear();
             coroutines.Clear();
-            activeIndex = index;
-            scenes[index].build();
         }
     }
 }
