@@ -17,6 +17,8 @@ public class GM : MonoBehaviour
 
     public GameObject hahn, UIei1, UIei2, UIei3;
 
+    bool fertig;
+
     /// <summary>
     /// Replaces the count rather than adding to it, so callers pass the new total.
     /// </summary>
@@ -36,8 +38,9 @@ public class GM : MonoBehaviour
         {
             UIei2.SetActive(true);
         }
-        if (ei == 3)
+        if (ei == 3 && !fertig)
         {
+            fertig = true;
             UIei3.SetActive(true);
             StartCoroutine(Time());
         }

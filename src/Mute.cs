@@ -10,7 +10,7 @@ public class Mute : MonoBehaviour
 
     private void Start()
     {
-        ton = false;
+        ton = AudioListener.volume == 0;
     }
 
     /// <summary>

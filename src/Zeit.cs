@@ -14,6 +14,7 @@ public class Zeit : MonoBehaviour
     /// Seconds. The text turns red below 30 and the level ends below 0.
     /// </summary>
     public float timeLeft = 300;
+    bool abgelaufen;
 
     void Awake()
     {
@@ -32,8 +33,9 @@ public class Zeit : MonoBehaviour
         {
             text.color = Color.red;
         }
-        if (timeLeft < 0)
+        if (timeLeft < 0 && !abgelaufen)
         {
+            abgelaufen = true;
             StartCoroutine(Timeover());
             gameOver.SetActive(true);
         }
@@ -56,6 +58,7 @@ public class Zeit : MonoBehaviour
         EierUeh.enabled = false;
 
         yield return new WaitForSeconds(3);
+        AdManager.Instance.Resetit();
         SceneManager.LoadScene("Menu");
 
     }

@@ -43,6 +43,7 @@ public class Eier : SzenenTest
         EngineHost.Run(4f);
         Assert.Equal("Level20", AktiveSzene);
         Assert.True(Sichtbar("hahn"));
+        Assert.Equal(1, Ads.interstitialsShown);
     }
 
     [Fact]
@@ -128,5 +129,6 @@ public class Eier : SzenenTest
         Assert.Equal("Level01", AktiveSzene);
         EngineHost.Run(0.3f);
         Assert.Equal("Menu", AktiveSzene);
+        Assert.Equal(1, Ads.rewardedVideoSubscribers);
     }
 }
