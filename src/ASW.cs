@@ -1,10 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-#region
-
-#endregion
-
 /// <summary>
 /// Hides the banner on start; StartLv makes the ad calls before opening LevelAuswahl.
 /// </summary>

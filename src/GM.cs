@@ -3,10 +3,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-#region
-
-#endregion
-
 /// <summary>
 /// Shows one egg icon per collected count; at three it shows hahn, then loads the next scene in
 /// build order.

@@ -1,9 +1,5 @@
 using UnityEngine;
 
-#region
-
-#endregion
-
 /// <summary>
 /// Drags an object tagged "Loeffel" across a horizontal plane at its own height, keeping the grab
 /// offset.

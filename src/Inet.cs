@@ -1,8 +1,5 @@
 using UnityEngine;
 
-#region
-
-#endregion
 /// <summary>
 /// Sets pause every frame from network reachability and draws the offline notice while it is true.
 /// </summary>

@@ -1,10 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-#region
-
-#endregion
-
 public class Lv015 : MonoBehaviour
 {
    /// <summary>

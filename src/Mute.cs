@@ -1,9 +1,5 @@
 using UnityEngine;
 
-#region
-
-#endregion
-
 public class Mute : MonoBehaviour
 {
    public bool ton;

@@ -1,9 +1,5 @@
 using UnityEngine;
 
-#region
-
-#endregion
-
 public class RemoveBn : MonoBehaviour
 {
     /// <summary>

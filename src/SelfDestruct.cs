@@ -1,7 +1,4 @@
 using UnityEngine;
-#region
-
-#endregion
 
 public class SelfDestruct : MonoBehaviour
 {

@@ -3,9 +3,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-#region
-#endregion
-
 public class Zeit : MonoBehaviour
 {
  public GameObject gameOver;

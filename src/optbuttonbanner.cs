@@ -1,9 +1,5 @@
 using UnityEngine;
 
-#region
-
-#endregion
-
 public class optbuttonbanner : MonoBehaviour
 {
 	/// <summary>
