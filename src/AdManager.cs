@@ -42,12 +42,12 @@ public class AdManager : MonoBehaviour
         Admob.Instance().loadRewardedVideo("YOUR_REWARDED_VIDEO_AD_UNIT_ID");
         // This subscription stays until Resetit removes it. Without that, a new AdManager
         // subscribing again would get each reward event more than once.
-        Admob.Instance().rewardedVideoEventHandler += AdManager_rewardedVideoEventHandler; ;
+        Admob.Instance().rewardedVideoEventHandler += AdManager_rewardedVideoEventHandler;
     }
 
     public void Resetit()
     {
-        Admob.Instance().rewardedVideoEventHandler -= AdManager_rewardedVideoEventHandler; ;
+        Admob.Instance().rewardedVideoEventHandler -= AdManager_rewardedVideoEventHandler;
     }
 
     private void AdManager_rewardedVideoEventHandler(string eventName, string msg)
