@@ -20,9 +20,7 @@ public class HandW : MonoBehaviour
         var mousePosF = Camera.main.ScreenToWorldPoint(mousePosFar);
         var mousePosN = Camera.main.ScreenToWorldPoint(mousePosNear);
         // The ray runs from the near clip plane to the far clip plane through the cursor.
-        var mr = new Ray(mousePosN, mousePosF - mousePosN);
-
-        return mr;
+        return new Ray(mousePosN, mousePosF - mousePosN);
     }
 
     private void Update()
